@@ -810,15 +810,15 @@ namespace ShareWatch.net
 							}));
 							this.Invoke(new Action(() =>
 							{
-								ProcessUse.Text = systemStatusList[2];
+								CPUStatus.Text = systemStatusList[2];
 							}));
 							this.Invoke(new Action(() =>
 							{
-								MemoryStatus.Text = systemStatusList[3];
+								RAMStatus.Text = systemStatusList[3];
 							}));
 							this.Invoke(new Action(() =>
 							{
-								DiskUseStatus.Text = systemStatusList[4];
+								DiskStatus.Text = systemStatusList[4];
 							}));
 						}
 						catch (Exception e)
@@ -888,7 +888,7 @@ namespace ShareWatch.net
 					{
 						// Only the first space-separated token of the selected item is passed as
 						// the drive name.
-						string[] ManyStrings = ((string)DiskSpaceSelect.SelectedItem).Split(' ');
+						string[] ManyStrings = ((string)DiskLetterComboBox.SelectedItem).Split(' ');
 						driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(ManyStrings[0]);
 
 

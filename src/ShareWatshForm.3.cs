@@ -191,7 +191,7 @@ namespace ShareWatch.net
                     methodInvokerDelegate = delegate()
                     {
                         FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
-                        if (AutoScroll.Checked)
+                        if (AutoScrollEnable.Checked)
                         {
                             FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                         }
@@ -228,7 +228,7 @@ namespace ShareWatch.net
                     methodInvokerDelegate = delegate()
                     {
                         FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
-                        if (AutoScroll.Checked)
+                        if (AutoScrollEnable.Checked)
                         {
                             FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                         }
@@ -681,7 +681,7 @@ namespace ShareWatch.net
                         methodInvokerDelegate = delegate()
                         {
                             FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
-                            if (AutoScroll.Checked)
+                            if (AutoScrollEnable.Checked)
                             {
                                 FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                             }
@@ -702,7 +702,7 @@ namespace ShareWatch.net
                         methodInvokerDelegate2 = delegate()
                         {
                             FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
-                            if (AutoScroll.Checked)
+                            if (AutoScrollEnable.Checked)
                             {
                                 FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                             }

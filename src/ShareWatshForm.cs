@@ -9,10 +9,8 @@ using jalnotra;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Security.AccessControl;
-using FileOwner;
 using System.IO;
 using System.DirectoryServices;
-using EmailNotification;
 using System.Net.Mail;
 
 namespace ShareWatch.net
@@ -461,13 +459,18 @@ namespace ShareWatch.net
         }
 
         /// <summary>
+        /// The date and time as WriteLog writes them, with the separator before the event text.
+        /// </summary>
+        private const string WriteLogTimeStamp = "yyyy-MMMM-dd;HH:mm:ss;";
+
+        /// <summary>
         /// All paths here are relative, so they resolve against the current directory, not the
         /// executable's folder. With logMode 0 each day gets its own file, named with the
         /// yyyy_MM_dd pattern. With logMode 1 everything goes to one file, for example
         /// Logs\System\System.csv. Any other mode writes to a file named "Log" in the current
         /// directory.
         /// </summary>
-        public void WriteLog(string LogLine, string LogSubFolder, int logMode)
+        public void WriteLog(string LogLine, string LogSubFolder, int logMode = 0)
         {
             // Both folders are created on demand, so the first write in a new subfolder still
             // succeeds.
