@@ -779,6 +779,7 @@ namespace ShareWatch.net
             this.FolderMonitorListBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FolderMonitorListBox.FormattingEnabled = true;
             this.FolderMonitorListBox.HorizontalScrollbar = true;
+            this.FolderMonitorListBox.IntegralHeight = false;
             this.FolderMonitorListBox.Name = "FolderMonitorListBox";
             this.FolderMonitorListBox.TabIndex = 1;
             // 
@@ -1251,6 +1252,7 @@ namespace ShareWatch.net
             this.EmailResultListBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.EmailResultListBox.FormattingEnabled = true;
             this.EmailResultListBox.HorizontalScrollbar = true;
+            this.EmailResultListBox.IntegralHeight = false;
             this.EmailResultListBox.Name = "EmailResultListBox";
             // 
             // groupBox3
