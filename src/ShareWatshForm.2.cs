@@ -176,18 +176,15 @@ namespace ShareWatch.net
 					{
 						if (dr.Cells[0].Value != null)
 						{
-							// && binds tighter than ||, so an empty user name matches the first
-							// filled row, whatever its address. Named users merge only when both
-							// name and resolved address match.
-							if (remoteUsername == "" || remoteUsername == dr.Cells[0].Value.ToString() && remoteIP == dr.Cells[1].Value.ToString())  //am useing username and ip right now to distingwish unkown users
+							// An empty user name matches any user at the same address. Named users
+							// merge only when both name and resolved address match.
+							if ((remoteUsername == "" || remoteUsername == dr.Cells[0].Value.ToString()) && remoteIP == dr.Cells[1].Value.ToString())  //am useing username and ip right now to distingwish unkown users
 							{
-								// Cell 4 holds the TimeSpan added below, so it is parsed back with
-								// a day.hour:minute:second pattern to compare against this
-								// session's time.
-								TimeSpan tmpTime = TimeSpan.ParseExact(dr.Cells[4].Value.ToString(), "dd\\.hh\\:mm\\:ss", null);
+								// Cell 4 holds the TimeSpan added below, parsed back to compare
+								// against this session's time.
+								TimeSpan tmpTime = TimeSpan.Parse(dr.Cells[4].Value.ToString());
 								// On a merge, the longer connection time is kept and the open
-								// counts are summed. These merged values go only into locals; the
-								// existing grid row is left as it was.
+								// counts are summed, and both are written into the row found.
 								if (tmpTime > conectionTime)
 								{
 									conectionTime = tmpTime;
@@ -195,6 +192,11 @@ namespace ShareWatch.net
 
 								int tmpCount = Convert.ToInt32(dr.Cells[5].Value.ToString());
 								fileOpenCount = (fileOpenCount + tmpCount);
+								this.Invoke((MethodInvoker)delegate
+								{
+									dr.Cells[4].Value = conectionTime;
+									dr.Cells[5].Value = fileOpenCount;
+								});
 								check4dupes = false;
 								// We Found A Dupe
 								break;
@@ -802,11 +804,11 @@ namespace ShareWatch.net
 						{
 							this.Invoke(new Action(() =>
 							{
-								ProgramStatus.Text = systemStatusList[0];
+								NetUpStutus.Text = systemStatusList[0];
 							}));
 							this.Invoke(new Action(() =>
 							{
-								UsersStatus.Text = systemStatusList[1];
+								NETStatusDown.Text = systemStatusList[1];
 							}));
 							this.Invoke(new Action(() =>
 							{
@@ -862,6 +864,7 @@ namespace ShareWatch.net
 			{
 				this.Invoke((MethodInvoker)delegate
 				{
+					NETusage = jalnotra.NetAPI32.GetNetworkUsage((string)NetDeviceComboBox.SelectedItem);
 					sent_data = NETusage[0];
 					receive_data = NETusage[1];
 

@@ -18,18 +18,18 @@ namespace ShareWatch.net
 
         private void MinuteTimer_Tick(object sender, EventArgs e)
         {
-            // Per-minute counters are zeroed before the labels are rebuilt, so every label shows
-            // "(0 PM)" right after each tick; the all-time counters keep their values.
-            _FCreated_pm = 0;
-            _FDeleted_pm = 0;
-            _FChanged_pm = 0;
-            _FRenamed_pm = 0;
-            _FTotal_pm = 0;
+            // The labels show the minute that just ended, then the per-minute counters are zeroed;
+            // the all-time counters keep their values.
             FCreated.Text = "Created: " + _FCreated + " (" + _FCreated_pm + " PM)";
             FDeleted.Text = "Deleted: " + _FDeleted + " (" + _FDeleted_pm + " PM)";
             FChanged.Text = "Changed: " + _FChanged + " (" + _FChanged_pm + " PM)";
             FRenamed.Text = "Renamed: " + _FRenamed + " (" + _FRenamed_pm + " PM)";
             FTotal.Text = "Total: " + _FTotal + " (" + _FTotal_pm + " PM)";
+            _FCreated_pm = 0;
+            _FDeleted_pm = 0;
+            _FChanged_pm = 0;
+            _FRenamed_pm = 0;
+            _FTotal_pm = 0;
 
             // _EmailTimer counts down one per tick, so with eMessageSpacing = 5 queued alerts go
             // out at most once every six ticks: five decrements, then the send on the tick where
@@ -153,8 +153,8 @@ namespace ShareWatch.net
                 watcher.Filter = "*.*";
                 watcher.IncludeSubdirectories = true;
                 watcher.Changed += new FileSystemEventHandler(OnChanged);
-                // Created and Deleted share the Changed handler, so in this code they add only to
-                // the total counters, not to the created or deleted counters.
+                // Created and Deleted share the Changed handler, which counts each event under its
+                // change type.
                 watcher.Created += new FileSystemEventHandler(OnChanged);
                 watcher.Deleted += new FileSystemEventHandler(OnChanged);
                 watcher.Renamed += new RenamedEventHandler(OnRenamed);
@@ -184,6 +184,25 @@ namespace ShareWatch.net
             // resets and shows them.
             _FTotal_pm++;
             _FTotal++;
+            string alertType = "Edited Files";
+            int alertCount;
+            if (e.ChangeType == WatcherChangeTypes.Created)
+            {
+                _FCreated++;
+                alertCount = ++_FCreated_pm;
+                alertType = "Created Files";
+            }
+            else if (e.ChangeType == WatcherChangeTypes.Deleted)
+            {
+                _FDeleted++;
+                alertCount = ++_FDeleted_pm;
+                alertType = "Deleted Files";
+            }
+            else
+            {
+                _FChanged++;
+                alertCount = ++_FChanged_pm;
+            }
             WriteLog(EventString, "FolderWatcher");
             try
             {
@@ -196,11 +215,10 @@ namespace ShareWatch.net
                             FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                         }
                         // The list is trimmed from the front to LogLineCount entries, removing the
-                        // oldest line first. With 101 items and a limit of 100, index 1 is
-                        // removed, which is the second-oldest line.
+                        // oldest line first.
                         while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
                         {
-                            FolderMonitorListBox.Items.RemoveAt((int)(FolderMonitorListBox.Items.Count - LogLineCount.Value));
+                            FolderMonitorListBox.Items.RemoveAt(0);
                         }
                     }
                 ;
@@ -209,6 +227,9 @@ namespace ShareWatch.net
                 this.Invoke(methodInvokerDelegate);
             }
             catch (Exception) { MessageBox.Show("SystemMon Error Could Write to FolderMonitorListBox"); };
+
+            //** SHAREWATCH ALARM **
+            AlertSystem(alertType, alertCount, "");
         }
 
         private void OnRenamed(object source, RenamedEventArgs e)
@@ -234,13 +255,16 @@ namespace ShareWatch.net
                         }
                         while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
                         {
-                            FolderMonitorListBox.Items.RemoveAt((int)(FolderMonitorListBox.Items.Count - LogLineCount.Value));
+                            FolderMonitorListBox.Items.RemoveAt(0);
                         }
                     }
                 ;
                 this.Invoke(methodInvokerDelegate);
             }
             catch (Exception) { MessageBox.Show("SystemMon Error Could Write to FolderMonitorListBox"); };
+
+            //** SHAREWATCH ALARM **
+            AlertSystem("Renamed Files", _FRenamed_pm, "");
         }
        
         private void SaveDirectoryGridToFile()
@@ -373,11 +397,11 @@ namespace ShareWatch.net
         public void ListUserNames()
         {
             List<jalnotra.NetAPI32.LocalGroupInfo1> shareList = NetAPI32.BuildNetLocalGroupEnumList();
+            UsersTreeView.Nodes.Clear();
             if (shareList.Count > 0)
             {
-                // The tree is not cleared first, so each refresh adds the groups again after the
-                // existing nodes. The index i then points at older nodes from the first listing,
-                // not the nodes just added.
+                // The tree is cleared first, so the index i points at the node just added for
+                // each group.
                 int i = -1;
                 foreach (jalnotra.NetAPI32.LocalGroupInfo1 s in shareList)
                 {
@@ -687,7 +711,7 @@ namespace ShareWatch.net
                             }
                             while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
                             {
-                                FolderMonitorListBox.Items.RemoveAt((int)(FolderMonitorListBox.Items.Count - LogLineCount.Value));
+                                FolderMonitorListBox.Items.RemoveAt(0);
                             }
                         };
                     this.Invoke(methodInvokerDelegate);
@@ -708,7 +732,7 @@ namespace ShareWatch.net
                             }
                             while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
                             {
-                                FolderMonitorListBox.Items.RemoveAt((int)(FolderMonitorListBox.Items.Count - LogLineCount.Value));
+                                FolderMonitorListBox.Items.RemoveAt(0);
                             }
                         };
                     this.Invoke(methodInvokerDelegate2);
