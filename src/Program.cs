@@ -19,7 +19,12 @@ namespace ShareWatch.net
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new ShareWatshForm());
+            ShareWatshForm form = new ShareWatshForm();
+            // Under Mono a form's Invoke knows its thread only once its handle exists before Load;
+            // without it the refresh that Load starts runs its Invokes on the worker and ends
+            // inside Load, and the settings Load restores after it are saved over.
+            IntPtr handle = form.Handle;
+            Application.Run(form);
         }
     }
 }
