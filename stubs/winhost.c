@@ -188,10 +188,11 @@ int NetSessionEnum(const WCHAR *servername, const WCHAR *client, const WCHAR *us
     Buffer b = buffer(t.n, sizeof(SESSION_INFO_502), &t);
     SESSION_INFO_502 *s = (SESSION_INFO_502 *)b.block;
     int n = 0;
+    char *cl = narrow(client, c, sizeof c), *us = narrow(user, u, sizeof u);
     for (int i = 0; i < t.n; i++)
     {
         Row *r = &t.rows[i];
-        if (!matches(narrow(client, c, sizeof c), field(r, 0)) || !matches(narrow(user, u, sizeof u), field(r, 1)))
+        if (!matches(cl, field(r, 0)) || !matches(us, field(r, 1)))
             continue;
         s[n].cname = wide(&b, field(r, 0));
         s[n].username = wide(&b, field(r, 1));
@@ -214,11 +215,11 @@ int NetFileEnum(const WCHAR *servername, const WCHAR *basepath, const WCHAR *use
     Buffer b = buffer(t.n, sizeof(FILE_INFO_3), &t);
     FILE_INFO_3 *f = (FILE_INFO_3 *)b.block;
     int n = 0;
-    char *base = narrow(basepath, p, sizeof p);
+    char *base = narrow(basepath, p, sizeof p), *us = narrow(user, u, sizeof u);
     for (int i = 0; i < t.n; i++)
     {
         Row *r = &t.rows[i];
-        if ((base && strncasecmp(base, field(r, 3), strlen(base)) != 0) || !matches(narrow(user, u, sizeof u), field(r, 2)))
+        if ((base && strncasecmp(base, field(r, 3), strlen(base)) != 0) || !matches(us, field(r, 2)))
             continue;
         f[n].id = (DWORD)strtoul(field(r, 0), NULL, 10);
         f[n].permissions = (DWORD)strtoul(field(r, 1), NULL, 10);
@@ -306,11 +307,10 @@ int NetSessionDel(const WCHAR *servername, const WCHAR *client, const WCHAR *use
     Table s = load("sessions"), f = load("files");
     char *keepS = calloc(s.n + 1, 1), *keepF = calloc(f.n + 1, 1);
     int removed = 0;
-    narrow(client, c, sizeof c);
-    narrow(user, u, sizeof u);
+    char *cl = narrow(client, c, sizeof c), *us = narrow(user, u, sizeof u);
     for (int i = 0; i < s.n; i++)
     {
-        keepS[i] = !(matches(client ? c : NULL, field(&s.rows[i], 0)) && matches(user ? u : NULL, field(&s.rows[i], 1)));
+        keepS[i] = !(matches(cl, field(&s.rows[i], 0)) && matches(us, field(&s.rows[i], 1)));
         removed += !keepS[i];
     }
     for (int i = 0; i < f.n; i++)
