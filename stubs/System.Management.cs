@@ -57,11 +57,11 @@ namespace System.Management
             string path = Path.Combine(Environment.GetEnvironmentVariable("WINHOST") ?? ".", "accounts");
             foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
             {
-                string[] fields = line.Split(';');
                 if (line.Length == 0)
                 {
                     continue;
                 }
+                string[] fields = line.Split(';');
                 ManagementObject account = new ManagementObject();
                 account.Properties["Name"] = fields[0];
                 account.Properties["Disabled"] = fields.Length > 1 && bool.Parse(fields[1]);

@@ -53,7 +53,7 @@ namespace ShareMonitor.Tests
             Environment.SetEnvironmentVariable("WINHOST", Dir);
             Directory.SetCurrentDirectory(Dir);
             Settings.Reset();
-            Settings["DiskName"] = DriveInfo.GetDrives().First(d => d.Name == "/").Name + " (" + new DriveInfo("/").DriveFormat + ")";
+            Settings["DiskName"] = "/ (" + new DriveInfo("/").DriveFormat + ")";
             HashSet<Form> answered = new HashSet<Form>();
             closer.Tick += delegate
             {
