@@ -472,7 +472,10 @@ namespace ShareWatch.net
 						}
 						else
 						{
-							grr.Cells[3].Value = "[Unknown]";
+							this.Invoke((MethodInvoker)delegate
+							{
+								grr.Cells[3].Value = "[Unknown]";
+							});
 						}
 					}
 				}

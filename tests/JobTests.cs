@@ -39,16 +39,26 @@ namespace ShareMonitor.Tests
         {
             using (Host h = new Host())
             {
-                h.Write("sessions", "127.0.0.1;alice;2;3725", "127.0.0.2;bob;1;10");
-                h.Start();
+                h.Write("sessions", "127.0.0.1;alice;2;3725", "127.0.0.2;bob;1;10", "nohost.invalid;carol;1;5");
+                // The client-info pass must write the grid through the UI thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    h.Start();
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
                 Assert.Equal(new[] { "alice", "127.0.0.1", "localhost", "01:02:05", "2" }, h.Cells("ConnectedUsersGrid", 0).Where((c, i) => i != 3));
                 Assert.Equal("bob", h.Cells("ConnectedUsersGrid", 1)[0]);
-                Assert.Equal("Connected Users: 2", h.Text("UsersStatus"));
-                h.Until(() => h.Log("ConnectionLog").Length == 2);
+                Assert.Equal(new[] { "carol", "[Unknown]", "nohost.invalid", "[Unknown]" }, h.Cells("ConnectedUsersGrid", 2).Take(4));
+                Assert.Equal("Connected Users: 3", h.Text("UsersStatus"));
+                h.Until(() => h.Log("ConnectionLog").Length == 3);
                 Assert.EndsWith(";alice;127.0.0.1;localhost;[Unknown];01:02:05;2", h.Log("ConnectionLog")[0]);
                 h.Click("RefreshButton_Click");
                 h.Idle();
-                Assert.Equal(2, h.Log("ConnectionLog").Length);
+                Assert.Equal(3, h.Log("ConnectionLog").Length);
             }
         }
 
