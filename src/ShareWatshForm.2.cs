@@ -893,9 +893,12 @@ namespace ShareWatch.net
 					this.Invoke((MethodInvoker)delegate
 					{
 						// Only the first space-separated token of the selected item is passed as
-						// the drive name.
-						string[] ManyStrings = ((string)DiskLetterComboBox.SelectedItem).Split(' ');
-						driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(ManyStrings[0]);
+						// the drive name; with no disk chosen the usage shows as 0.
+						if (DiskLetterComboBox.SelectedItem != null)
+						{
+							string[] ManyStrings = ((string)DiskLetterComboBox.SelectedItem).Split(' ');
+							driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(ManyStrings[0]);
+						}
 
 
 						_LastDiskValue = driveUsagePercentage;

@@ -149,7 +149,7 @@ namespace ShareMonitor.Tests
                         }
                         Thread.Sleep(50);
                     }
-                });
+                }) { IsBackground = true };
                 traffic.Start();
                 h.Start();
                 h.Until(() => h.Text("DiskStatus") != "Disk Space Used: 0%" && h.Text("NetUpStutus") != "NET Up: 0-KB/s");
@@ -164,6 +164,8 @@ namespace ShareMonitor.Tests
                 Assert.True(double.Parse(Regex.Match(h.Text("NetUpStutus"), @"^NET Up: ([\d.]+)-KB/s$").Groups[1].Value) > 100);
                 Assert.Matches(@"^NET Down: [\d.]+-KB/s$", h.Text("NETStatusDown"));
                 Assert.Equal("Program Status: Idle", h.Text("ProgramStatus"));
+                h.Get<ComboBox>("DiskLetterComboBox").SelectedIndex = -1;
+                h.Until(() => h.Text("DiskStatus") == "Disk Space Used: 0%");
                 Assert.Empty(h.Boxes);
                 sending = false;
                 traffic.Join();
