@@ -464,6 +464,11 @@ namespace ShareWatch.net
         private const string WriteLogTimeStamp = "yyyy-MMMM-dd;HH:mm:ss;";
 
         /// <summary>
+        /// Watcher, worker and UI threads log at once; one writer at a time holds a log file.
+        /// </summary>
+        private readonly object _WriteLogLock = new object();
+
+        /// <summary>
         /// All paths here are relative, so they resolve against the current directory, not the
         /// executable's folder. With logMode 0 each day gets its own file, named with the
         /// yyyy_MM_dd pattern. With logMode 1 everything goes to one file, for example
@@ -496,11 +501,14 @@ namespace ShareWatch.net
             }
 
             
-            using (System.IO.StreamWriter sw = System.IO.File.AppendText(AccessLogFileName))
+            lock (_WriteLogLock)
             {
-                // Each line is date, time and text separated by semicolons, so the file opens as a
-                // semicolon-separated CSV.
-                sw.WriteLine(DateTime.Now.ToString("yyyy-MMMM-dd;HH:mm:ss") + ";" + LogLine);
+                using (System.IO.StreamWriter sw = System.IO.File.AppendText(AccessLogFileName))
+                {
+                    // Each line is date, time and text separated by semicolons, so the file opens as a
+                    // semicolon-separated CSV.
+                    sw.WriteLine(DateTime.Now.ToString("yyyy-MMMM-dd;HH:mm:ss") + ";" + LogLine);
+                }
             }
         }
 

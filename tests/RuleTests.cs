@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +47,37 @@ namespace ShareMonitor.Tests
                     h.Call("OnChanged", null, new FileSystemEventArgs(WatcherChangeTypes.Changed, h.Dir, "f" + i));
                 }
                 Assert.Equal(new[] { "f3", "f4", "f5" }, h.Get<ListBox>("FolderMonitorListBox").Items.Cast<string>().Select(l => Path.GetFileName(l)));
+            }
+        }
+
+        [Fact]
+        public void EventsFromSeveralWatchersAtOnceAreAllLogged()
+        {
+            using (Host h = new Host())
+            {
+                h.Start();
+                Exception error = null;
+                Thread[] watchers = Enumerable.Range(0, 4).Select(w => new Thread(() =>
+                {
+                    try
+                    {
+                        for (int i = 0; i < 50; i++)
+                        {
+                            h.Call("OnChanged", null, new FileSystemEventArgs(WatcherChangeTypes.Changed, h.Dir, w + "-" + i));
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                })).ToArray();
+                foreach (Thread watcher in watchers)
+                {
+                    watcher.Start();
+                }
+                h.Until(() => watchers.All(t => !t.IsAlive));
+                Assert.Null(error);
+                Assert.Equal(200, h.Log("FolderWatcher").Length);
             }
         }
 
