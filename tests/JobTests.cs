@@ -31,6 +31,23 @@ namespace ShareMonitor.Tests
                 string[] log = h.Log("System", "System");
                 Assert.EndsWith(";Program Start", log[0]);
                 Assert.Contains(";Drive Usage;/ (", log[1]);
+                // Started from another folder, as the Run key does, the program still logs beside itself.
+                string exe = typeof(ShareWatch.net.ShareWatshForm).Assembly.Location;
+                string ownLog = Path.Combine(Path.GetDirectoryName(exe), "Logs\\System\\System.csv");
+                int before = File.Exists(ownLog) ? File.ReadAllLines(ownLog).Length : 0;
+                string elsewhere = Directory.CreateDirectory(Path.Combine(h.Dir, "elsewhere")).FullName;
+                using (System.Diagnostics.Process program = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = elsewhere, UseShellExecute = false }))
+                {
+                    try
+                    {
+                        h.Until(() => File.Exists(ownLog) && File.ReadAllLines(ownLog).Skip(before).Any(l => l.EndsWith(";Program Start")));
+                    }
+                    finally
+                    {
+                        program.Kill();
+                    }
+                }
+                Assert.Empty(Directory.GetFileSystemEntries(elsewhere));
             }
         }
 
