@@ -848,6 +848,7 @@ namespace ShareWatch.net
 			float firstValueCPU = cpuCounter.NextValue();
 			System.Threading.Thread.Sleep(100);
 			float secondValueCPU = cpuCounter.NextValue();
+			cpuCounter.Dispose();
 
 			int cpuTotalUsage = Convert.ToInt32(Math.Round((double)secondValueCPU, 0));
 

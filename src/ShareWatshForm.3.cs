@@ -18,18 +18,14 @@ namespace ShareWatch.net
 
         private void MinuteTimer_Tick(object sender, EventArgs e)
         {
-            // The labels show the minute that just ended, then the per-minute counters are zeroed;
-            // the all-time counters keep their values.
-            FCreated.Text = "Created: " + _FCreated + " (" + _FCreated_pm + " PM)";
-            FDeleted.Text = "Deleted: " + _FDeleted + " (" + _FDeleted_pm + " PM)";
-            FChanged.Text = "Changed: " + _FChanged + " (" + _FChanged_pm + " PM)";
-            FRenamed.Text = "Renamed: " + _FRenamed + " (" + _FRenamed_pm + " PM)";
-            FTotal.Text = "Total: " + _FTotal + " (" + _FTotal_pm + " PM)";
-            _FCreated_pm = 0;
-            _FDeleted_pm = 0;
-            _FChanged_pm = 0;
-            _FRenamed_pm = 0;
-            _FTotal_pm = 0;
+            // The labels show the minute that just ended; each per-minute counter is read and
+            // zeroed in one step, so an event counted meanwhile on a watcher thread is not lost.
+            // The all-time counters keep their values.
+            FCreated.Text = "Created: " + _FCreated + " (" + System.Threading.Interlocked.Exchange(ref _FCreated_pm, 0) + " PM)";
+            FDeleted.Text = "Deleted: " + _FDeleted + " (" + System.Threading.Interlocked.Exchange(ref _FDeleted_pm, 0) + " PM)";
+            FChanged.Text = "Changed: " + _FChanged + " (" + System.Threading.Interlocked.Exchange(ref _FChanged_pm, 0) + " PM)";
+            FRenamed.Text = "Renamed: " + _FRenamed + " (" + System.Threading.Interlocked.Exchange(ref _FRenamed_pm, 0) + " PM)";
+            FTotal.Text = "Total: " + _FTotal + " (" + System.Threading.Interlocked.Exchange(ref _FTotal_pm, 0) + " PM)";
 
             // _EmailTimer counts down one per tick, so with eMessageSpacing = 5 queued alerts go
             // out at most once every six ticks: five decrements, then the send on the tick where
@@ -50,7 +46,7 @@ namespace ShareWatch.net
                     {
                         // Each buffered alert becomes one line of a single body, and the count
                         // passed on is the number of alerts, not the number of characters.
-                        msg += m + "\n\r";
+                        msg += m + "\r\n";
                     }
                     SendaEmail(msg, _MessageBuffer.Count);
                     // The buffer is cleared whether or not SendaEmail delivered, because
@@ -181,27 +177,27 @@ namespace ShareWatch.net
             MethodInvoker methodInvokerDelegate = null;
             string EventString = "[" + e.ChangeType + "]; " + e.FullPath;
             // Counters are raised on the watcher's thread-pool thread, outside the UI thread that
-            // resets and shows them.
-            _FTotal_pm++;
-            _FTotal++;
+            // resets and shows them, so each is raised atomically.
+            System.Threading.Interlocked.Increment(ref _FTotal_pm);
+            System.Threading.Interlocked.Increment(ref _FTotal);
             string alertType = "Edited Files";
             int alertCount;
             if (e.ChangeType == WatcherChangeTypes.Created)
             {
-                _FCreated++;
-                alertCount = ++_FCreated_pm;
+                System.Threading.Interlocked.Increment(ref _FCreated);
+                alertCount = System.Threading.Interlocked.Increment(ref _FCreated_pm);
                 alertType = "Created Files";
             }
             else if (e.ChangeType == WatcherChangeTypes.Deleted)
             {
-                _FDeleted++;
-                alertCount = ++_FDeleted_pm;
+                System.Threading.Interlocked.Increment(ref _FDeleted);
+                alertCount = System.Threading.Interlocked.Increment(ref _FDeleted_pm);
                 alertType = "Deleted Files";
             }
             else
             {
-                _FChanged++;
-                alertCount = ++_FChanged_pm;
+                System.Threading.Interlocked.Increment(ref _FChanged);
+                alertCount = System.Threading.Interlocked.Increment(ref _FChanged_pm);
             }
             WriteLog(EventString, "FolderWatcher");
             try
@@ -238,10 +234,10 @@ namespace ShareWatch.net
             // A rename adds to both the renamed counters and the totals, so Total counts one event
             // per rename.
             string EventString = "[Renamed];" + e.OldFullPath + " [to] " + e.FullPath;
-            _FRenamed_pm++;
-            _FRenamed++;
-            _FTotal_pm++;
-            _FTotal++;
+            System.Threading.Interlocked.Increment(ref _FRenamed_pm);
+            System.Threading.Interlocked.Increment(ref _FRenamed);
+            System.Threading.Interlocked.Increment(ref _FTotal_pm);
+            System.Threading.Interlocked.Increment(ref _FTotal);
             WriteLog(EventString, "FolderWatcher");
             try
             {
@@ -299,15 +295,16 @@ namespace ShareWatch.net
             if (File.Exists(path))
             {
                 string line;
-                StreamReader file = new StreamReader(@path);
-                while ((line = file.ReadLine()) != null)
+                using (StreamReader file = new StreamReader(@path))
                 {
-                    // A line with fewer than two fields makes words[1] throw, and the reader is
-                    // then left unclosed.
-                    string[] words = line.Split(';');
-                    DirectoryGrid.Rows.Add(words[0], Convert.ToBoolean(words[1]));
+                    while ((line = file.ReadLine()) != null)
+                    {
+                        // A line with fewer than two fields makes words[1] throw; the reader is
+                        // still closed.
+                        string[] words = line.Split(';');
+                        DirectoryGrid.Rows.Add(words[0], Convert.ToBoolean(words[1]));
+                    }
                 }
-                file.Close();
             }
         }
 
@@ -843,15 +840,16 @@ namespace ShareWatch.net
             if (File.Exists(path))
             {
                 string line;
-                StreamReader file = new StreamReader(@path);
-                while ((line = file.ReadLine()) != null)
+                using (StreamReader file = new StreamReader(@path))
                 {
-                    string[] words = line.Split(';');
-                    // Four fields are required; a malformed threshold or flag throws and stops the
-                    // rest of the file from loading.
-                    AlertsGrid.Rows.Add(words[0], Convert.ToInt32(words[1]), words[2], Convert.ToBoolean(words[3]));
+                    while ((line = file.ReadLine()) != null)
+                    {
+                        string[] words = line.Split(';');
+                        // Four fields are required; a malformed threshold or flag throws and stops the
+                        // rest of the file from loading, and the reader is still closed.
+                        AlertsGrid.Rows.Add(words[0], Convert.ToInt32(words[1]), words[2], Convert.ToBoolean(words[3]));
+                    }
                 }
-                file.Close();
             }
         }
 
@@ -878,7 +876,10 @@ namespace ShareWatch.net
                     // Close Open Sessions For the user
                     NetAPI32.NetSessionDel(null, null, userName);
                 }
-                catch (Exception) { }
+                catch (Exception CustomError)
+                {
+                    MessageBox.Show(CustomError.Message, "Error Disabling User", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             RefreshTables();
         }

@@ -391,6 +391,7 @@ namespace ShareWatch.net
 
                 this.BeginInvoke(methodInvokerDelegate);
             }
+            rkApp.Close();
 
         }
 
@@ -515,7 +516,7 @@ namespace ShareWatch.net
         private void openLogFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The folder is looked up next to the executable, while WriteLog uses the current
-            // directory. The two match only when the program runs from its own folder.
+            // directory. The two match because Main makes the program's folder the current one.
             string execPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             if (System.IO.Directory.Exists(execPath + "\\Logs"))
             {
@@ -590,6 +591,7 @@ namespace ShareWatch.net
                 enableStartOnLogonToolStripMenuItem.Text = "Disable Start On Log-on";
                 rkApp.SetValue("ShareWatch.net", Application.ExecutablePath.ToString());
             }
+            rkApp.Close();
 
             Properties.Settings.Default.Save();
 
