@@ -234,7 +234,7 @@ namespace ShareWatch.net
             // A rename adds to both the renamed counters and the totals, so Total counts one event
             // per rename.
             string EventString = "[Renamed];" + e.OldFullPath + " [to] " + e.FullPath;
-            System.Threading.Interlocked.Increment(ref _FRenamed_pm);
+            int alertCount = System.Threading.Interlocked.Increment(ref _FRenamed_pm);
             System.Threading.Interlocked.Increment(ref _FRenamed);
             System.Threading.Interlocked.Increment(ref _FTotal_pm);
             System.Threading.Interlocked.Increment(ref _FTotal);
@@ -260,7 +260,7 @@ namespace ShareWatch.net
             catch (Exception) { MessageBox.Show("SystemMon Error Could Write to FolderMonitorListBox"); };
 
             //** SHAREWATCH ALARM **
-            AlertSystem("Renamed Files", _FRenamed_pm, "");
+            AlertSystem("Renamed Files", alertCount, "");
         }
        
         private void SaveDirectoryGridToFile()
