@@ -277,7 +277,7 @@ namespace jalnotra
             ThreadNetsh("interface set interface \"" + interfaceName + "\" enable");
         }
 
-        public static void ThreadDidableNetworkInterface(string interfaceName)
+        public static void ThreadDisableNetworkInterface(string interfaceName)
         {
             ThreadNetsh("interface set interface \"" + interfaceName + "\" disable");
         }

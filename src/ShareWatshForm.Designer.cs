@@ -35,7 +35,7 @@ namespace ShareWatch.net
             this.RAMStatus = new System.Windows.Forms.Label();
             this.DiskStatus = new System.Windows.Forms.Label();
             this.DiskLetterComboBox = new System.Windows.Forms.ComboBox();
-            this.NetUpStutus = new System.Windows.Forms.Label();
+            this.NetUpStatus = new System.Windows.Forms.Label();
             this.NETStatusDown = new System.Windows.Forms.Label();
             this.NetDeviceComboBox = new System.Windows.Forms.ComboBox();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -347,7 +347,7 @@ namespace ShareWatch.net
             this.tableLayoutPanel2.Controls.Add(this.RAMStatus, 4, 0);
             this.tableLayoutPanel2.Controls.Add(this.DiskStatus, 5, 0);
             this.tableLayoutPanel2.Controls.Add(this.DiskLetterComboBox, 6, 0);
-            this.tableLayoutPanel2.Controls.Add(this.NetUpStutus, 7, 0);
+            this.tableLayoutPanel2.Controls.Add(this.NetUpStatus, 7, 0);
             this.tableLayoutPanel2.Controls.Add(this.NETStatusDown, 8, 0);
             this.tableLayoutPanel2.Controls.Add(this.NetDeviceComboBox, 9, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -425,15 +425,15 @@ namespace ShareWatch.net
             this.DiskLetterComboBox.TabIndex = 6;
             this.DiskLetterComboBox.SelectedIndexChanged += new System.EventHandler(this.DiskLetterComboBox_SelectedIndexChanged);
             // 
-            // NetUpStutus
+            // NetUpStatus
             // 
-            this.NetUpStutus.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.NetUpStutus.AutoSize = true;
-            this.NetUpStutus.Location = new System.Drawing.Point(3, 0);
-            this.NetUpStutus.Name = "NetUpStutus";
-            this.NetUpStutus.Size = new System.Drawing.Size(83, 13);
-            this.NetUpStutus.TabIndex = 7;
-            this.NetUpStutus.Text = "NET Up: 0-KB/s";
+            this.NetUpStatus.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.NetUpStatus.AutoSize = true;
+            this.NetUpStatus.Location = new System.Drawing.Point(3, 0);
+            this.NetUpStatus.Name = "NetUpStatus";
+            this.NetUpStatus.Size = new System.Drawing.Size(83, 13);
+            this.NetUpStatus.TabIndex = 7;
+            this.NetUpStatus.Text = "NET Up: 0-KB/s";
             // 
             // NETStatusDown
             // 

@@ -574,7 +574,7 @@ namespace ShareWatch.net
             SetAndSaveSettings();
         }
 
-        public void AlertSystem(string atertType, int alertValue, string blacklistUsername)
+        public void AlertSystem(string alertType, int alertValue, string blacklistUsername)
         {
             if (_enableAlarmSystem)
             {
@@ -590,36 +590,36 @@ namespace ShareWatch.net
                         bool alarmEnabled = Convert.ToBoolean(dr.Cells[3].Value.ToString());
                         // Every matching enabled row fires, so two rules for the same type can run
                         // two actions for one call.
-                        if ((atertType == alarmType) && (alertValue >= alarmValue) && (alarmEnabled))
+                        if ((alertType == alarmType) && (alertValue >= alarmValue) && (alarmEnabled))
                         {
-                            string EventString = "Alert; " + atertType + "; Value; " + alertValue + "; Action; " + alarmAction;
+                            string EventString = "Alert; " + alertType + "; Value; " + alertValue + "; Action; " + alarmAction;
                             // An empty string means no user. A null name would pass this test and
                             // add an empty user field.
                             if (blacklistUsername != "")
                             {
                                 EventString += "; BlackListedUserName; " + blacklistUsername;
                             }
-                            if (atertType == "Deleted Files")
+                            if (alertType == "Deleted Files")
                             {
                                 ActionSystem(alarmAction, EventString, "");
                             }
-                            else if (atertType == "Edited Files")
+                            else if (alertType == "Edited Files")
                             {
                                 ActionSystem(alarmAction, EventString, "");
                             }
-                            else if (atertType == "Renamed Files")
+                            else if (alertType == "Renamed Files")
                             {
                                 ActionSystem(alarmAction, EventString, "");
                             }
-                            else if (atertType == "Created Files")
+                            else if (alertType == "Created Files")
                             {
                                 ActionSystem(alarmAction, EventString, "");
                             }
-                            else if (atertType == "Accessed Files(Total)")
+                            else if (alertType == "Accessed Files(Total)")
                             {
                                 ActionSystem(alarmAction, EventString, "");
                             }
-                            else if (atertType == "Accessed Files(Per User)")
+                            else if (alertType == "Accessed Files(Per User)")
                             {
                                 // Only the per-user type passes the name on; the other types
                                 // always pass "", so Blacklist User on them disables nobody.
@@ -687,7 +687,7 @@ namespace ShareWatch.net
                     {
                         // Each interface is disabled through its own call, so one failing adapter
                         // does not stop the rest.
-                        NetAPI32.ThreadDidableNetworkInterface(niName);
+                        NetAPI32.ThreadDisableNetworkInterface(niName);
                     }
                     _alarmTripedCooldownTimer = 10;
                 }

@@ -807,7 +807,7 @@ namespace ShareWatch.net
 						{
 							this.Invoke(new Action(() =>
 							{
-								NetUpStutus.Text = systemStatusList[0];
+								NetUpStatus.Text = systemStatusList[0];
 							}));
 							this.Invoke(new Action(() =>
 							{

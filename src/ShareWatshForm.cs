@@ -42,7 +42,7 @@ namespace ShareWatch.net
         private Label DiskStatus;
         private Label FilesStatus;
         private Label UsersStatus;
-        private Label NetUpStutus;
+        private Label NetUpStatus;
         private ComboBox DiskLetterComboBox;
         private Label ProgramStatus;
         private Button UpButton;

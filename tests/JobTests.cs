@@ -169,7 +169,7 @@ namespace ShareMonitor.Tests
                 }) { IsBackground = true };
                 traffic.Start();
                 h.Start();
-                h.Until(() => h.Text("DiskStatus") != "Disk Space Used: 0%" && h.Text("NetUpStutus") != "NET Up: 0-KB/s");
+                h.Until(() => h.Text("DiskStatus") != "Disk Space Used: 0%" && h.Text("NetUpStatus") != "NET Up: 0-KB/s");
                 DriveInfo root = new DriveInfo("/");
                 decimal used = (decimal)(root.TotalSize - root.TotalFreeSpace) * 100 / root.TotalSize;
                 Assert.InRange(decimal.Parse(Regex.Match(h.Text("DiskStatus"), @"^Disk Space Used: ([\d.]+)%$").Groups[1].Value), used - 1, used + 1);
@@ -178,7 +178,7 @@ namespace ShareMonitor.Tests
                 decimal ram = 100 - kb("MemAvailable") * 100 / kb("MemTotal");
                 Assert.InRange(int.Parse(Regex.Match(h.Text("RAMStatus"), @"^RAM Usage: (\d+)%$").Groups[1].Value), ram - 3, ram + 3);
                 Assert.Matches(@"^CPU Usage: \d+%$", h.Text("CPUStatus"));
-                Assert.True(double.Parse(Regex.Match(h.Text("NetUpStutus"), @"^NET Up: ([\d.]+)-KB/s$").Groups[1].Value) > 100);
+                Assert.True(double.Parse(Regex.Match(h.Text("NetUpStatus"), @"^NET Up: ([\d.]+)-KB/s$").Groups[1].Value) > 100);
                 Assert.Matches(@"^NET Down: [\d.]+-KB/s$", h.Text("NETStatusDown"));
                 Assert.Equal("Program Status: Idle", h.Text("ProgramStatus"));
                 h.Get<ComboBox>("DiskLetterComboBox").SelectedIndex = -1;
