@@ -393,23 +393,23 @@ namespace ShareWatch.net
 
         public void ListUserNames()
         {
-            List<jalnotra.NetAPI32.LocalGroupInfo1> shareList = NetAPI32.BuildNetLocalGroupEnumList();
+            List<jalnotra.NetAPI32.LocalGroupInfo1> groupList = NetAPI32.BuildNetLocalGroupEnumList();
             UsersTreeView.Nodes.Clear();
-            if (shareList.Count > 0)
+            if (groupList.Count > 0)
             {
                 // The tree is cleared first, so the index i points at the node just added for
                 // each group.
                 int i = -1;
-                foreach (jalnotra.NetAPI32.LocalGroupInfo1 s in shareList)
+                foreach (jalnotra.NetAPI32.LocalGroupInfo1 localGroup in groupList)
                 {
                     i++;
-                    UsersTreeView.Nodes.Add(s.groupName);
-                    List<jalnotra.NetAPI32.LocalGroupMembersInfo1> memshareList = NetAPI32.BuildNetLocalGroupGetMembersList(s.groupName);
-                    if (memshareList.Count > 0)
+                    UsersTreeView.Nodes.Add(localGroup.groupName);
+                    List<jalnotra.NetAPI32.LocalGroupMembersInfo1> memberList = NetAPI32.BuildNetLocalGroupGetMembersList(localGroup.groupName);
+                    if (memberList.Count > 0)
                     {
-                        foreach (jalnotra.NetAPI32.LocalGroupMembersInfo1 ss in memshareList)
+                        foreach (jalnotra.NetAPI32.LocalGroupMembersInfo1 member in memberList)
                         {
-                            UsersTreeView.Nodes[i].Nodes.Add(ss.userName);
+                            UsersTreeView.Nodes[i].Nodes.Add(member.userName);
                         }
                     }
                 }
@@ -889,12 +889,12 @@ namespace ShareWatch.net
             List<string> results = new List<string>();
             SelectQuery query = new SelectQuery("Win32_UserAccount");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-            foreach (ManagementObject envVar in searcher.Get())
+            foreach (ManagementObject userAccount in searcher.Get())
             {
                 // '$' joins name and state, and RefreshBlacklist splits on '$'. A user name
                 // containing '$' would shift the fields, and the wrong text would be parsed as the
                 // state.
-                results.Add(envVar["Name"] + "$" + envVar["Disabled"]);
+                results.Add(userAccount["Name"] + "$" + userAccount["Disabled"]);
             }
             return results;
         }

@@ -115,7 +115,7 @@ namespace ShareWatch.net
 						IPAddress tmpIpAddress;
 						if (IPAddress.TryParse(remoteIP, out tmpIpAddress))
 						{
-							string TMPRemoteIP = "[Unknown]";
+							string originalRemoteIP = "[Unknown]";
 
 							switch (tmpIpAddress.AddressFamily)
 							{
@@ -125,29 +125,29 @@ namespace ShareWatch.net
 								case System.Net.Sockets.AddressFamily.InterNetworkV6:
 									// we have IPv6
 
-									TMPRemoteIP = remoteIP;
+									originalRemoteIP = remoteIP;
 									remoteIP = jalnotra.NetAPI32.GetIPv4Address(remoteIP);
 									// The IPv6 form is cached with "[Checking]" as its system
 									// name. GetMoreClientInfo only fills in rows showing
 									// "[Checking]", so this leaves host and MAC lookup to that
 									// pass.
-									_KnownNetBiosNames.Rows.Add(TMPRemoteIP, remoteIP, "[Checking]");
+									_KnownNetBiosNames.Rows.Add(originalRemoteIP, remoteIP, "[Checking]");
 									break;
 								default:
-									TMPRemoteIP = remoteIP;
+									originalRemoteIP = remoteIP;
 									remoteIP = "[Unknown]";
 
 									// Address families other than IPv4 and IPv6 are cached as
 									// unknown, so they are not re-examined on later refreshes.
-									remoteSystemName = "[Unknown Connection Type]:[" + TMPRemoteIP + "]";
+									remoteSystemName = "[Unknown Connection Type]:[" + originalRemoteIP + "]";
 
-									_KnownNetBiosNames.Rows.Add(TMPRemoteIP, remoteIP, remoteSystemName);
+									_KnownNetBiosNames.Rows.Add(originalRemoteIP, remoteIP, remoteSystemName);
 									break;
 							}
 						}
 						else
 						{
-							string mashIP = remoteIP;
+							string clientName = remoteIP;
 
 							// A non-IP session name is resolved to IPv4. Only a failed result is
 							// cached, so successful resolutions run again on every refresh.
@@ -157,11 +157,11 @@ namespace ShareWatch.net
 
 							if (!checkIPconvert)
 							{
-								string TMPRemoteIP = remoteIP;
+								string originalRemoteIP = remoteIP;
 								remoteIP = "[Unknown]";
-								remoteSystemName = mashIP;
+								remoteSystemName = clientName;
 
-								_KnownNetBiosNames.Rows.Add(TMPRemoteIP, remoteIP, remoteSystemName);
+								_KnownNetBiosNames.Rows.Add(originalRemoteIP, remoteIP, remoteSystemName);
 							}
 
 						}
@@ -282,44 +282,44 @@ namespace ShareWatch.net
 					// Decodes the permission bit mask from the highest bit down, subtracting each
 					// bit found. Example: 3 gives " [Write] [Read]", and the leading space is then
 					// removed, giving "[Write] [Read]".
-					int iVar = permissionRAW;
+					int permissionBits = permissionRAW;
 					string strResult = "";
 
 
 					//http://msdn.microsoft.com/en-gb/library/windows/desktop/aa370142(v=vs.85).aspx
-					if (!(iVar < 64))
+					if (!(permissionBits < 64))
 					{
-						iVar -= 64;
+						permissionBits -= 64;
 						strResult += " [ACL Permission]";
 					}
-					if (!(iVar < 32))
+					if (!(permissionBits < 32))
 					{
-						iVar -= 32;
+						permissionBits -= 32;
 						strResult += " [Attribute]";
 					}
-					if (!(iVar < 16))
+					if (!(permissionBits < 16))
 					{
-						iVar -= 16;
+						permissionBits -= 16;
 						strResult += " [Delete]";
 					}
-					if (!(iVar < 8))
+					if (!(permissionBits < 8))
 					{
-						iVar -= 8;
+						permissionBits -= 8;
 						strResult += " [Execute]";
 					}
-					if (!(iVar < 4))
+					if (!(permissionBits < 4))
 					{
-						iVar -= 4;
+						permissionBits -= 4;
 						strResult += " [Create]";
 					}
-					if (!(iVar < 2))
+					if (!(permissionBits < 2))
 					{
-						iVar -= 2;
+						permissionBits -= 2;
 						strResult += " [Write]";
 					}
-					if (!(iVar < 1))
+					if (!(permissionBits < 1))
 					{
-						iVar -= 1;
+						permissionBits -= 1;
 						strResult += " [Read]";
 					}
 
@@ -394,15 +394,15 @@ namespace ShareWatch.net
 			if (ConnectedUsersGrid.RowCount > 1)
 			{
 
-				foreach (DataGridViewRow grr in ConnectedUsersGrid.Rows)
+				foreach (DataGridViewRow gridRow in ConnectedUsersGrid.Rows)
 				{
-					if (grr.Cells[2].Value != null)
+					if (gridRow.Cells[2].Value != null)
 					{
 						// Rows with an unresolved address get "[Unknown]" as their MAC and are
 						// never looked up.
-						if (!grr.Cells[1].Value.ToString().Contains("[Unknown]"))
+						if (!gridRow.Cells[1].Value.ToString().Contains("[Unknown]"))
 						{
-							string systemname = grr.Cells[2].Value.ToString();
+							string systemname = gridRow.Cells[2].Value.ToString();
 
 							if (systemname == "[Checking]")
 							{
@@ -411,7 +411,7 @@ namespace ShareWatch.net
 								string HostName;
 								string MACName;
 
-								string remoteIP = grr.Cells[1].Value.ToString();
+								string remoteIP = gridRow.Cells[1].Value.ToString();
 								HostName = "[N/A]";
 								MACName = "[N/A]";
 
@@ -457,8 +457,8 @@ namespace ShareWatch.net
 								{
 									internalMethod = delegate
 									{
-										grr.Cells[2].Value = HostName;
-										grr.Cells[3].Value = MACName;
+										gridRow.Cells[2].Value = HostName;
+										gridRow.Cells[3].Value = MACName;
 									};
 									this.Invoke(internalMethod);
 								}
@@ -474,7 +474,7 @@ namespace ShareWatch.net
 						{
 							this.Invoke((MethodInvoker)delegate
 							{
-								grr.Cells[3].Value = "[Unknown]";
+								gridRow.Cells[3].Value = "[Unknown]";
 							});
 						}
 					}
@@ -852,13 +852,13 @@ namespace ShareWatch.net
 
 			int cpuTotalUsage = Convert.ToInt32(Math.Round((double)secondValueCPU, 0));
 
-			long Memory = Profmon.PerformanceInfomation.GetPhysicalAvailableMemoryInMiB();
+			long AvailableMemory = Profmon.PerformanceInfomation.GetPhysicalAvailableMemoryInMiB();
 			long TotalMemory = Profmon.PerformanceInfomation.GetTotalMemoryInMiB();
 			// Example: 2048 MiB available out of 8192 MiB is 25% free, so 75% is shown as used.
-			decimal Ramtotal = ((decimal)Memory / (decimal)TotalMemory) * 100;
+			decimal RamFree = ((decimal)AvailableMemory / (decimal)TotalMemory) * 100;
 
-			decimal retVal = 100 - Ramtotal;
-			int memoryTotalUsage = Convert.ToInt32(Math.Round(retVal));
+			decimal RamUsed = 100 - RamFree;
+			int memoryTotalUsage = Convert.ToInt32(Math.Round(RamUsed));
 
 
 			double sent_data = 0;
@@ -897,8 +897,8 @@ namespace ShareWatch.net
 						// the drive name; with no disk chosen the usage shows as 0.
 						if (DiskLetterComboBox.SelectedItem != null)
 						{
-							string[] ManyStrings = ((string)DiskLetterComboBox.SelectedItem).Split(' ');
-							driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(ManyStrings[0]);
+							string[] diskNameParts = ((string)DiskLetterComboBox.SelectedItem).Split(' ');
+							driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(diskNameParts[0]);
 						}
 
 
@@ -937,8 +937,8 @@ namespace ShareWatch.net
 			allDisks = jalnotra.NetAPI32.GetAllDiskNames();
 			foreach (string oneDisk in allDisks)
 			{
-				string[] ManyStrings = oneDisk.Split(' ');
-				decimal driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(ManyStrings[0]);
+				string[] diskNameParts = oneDisk.Split(' ');
+				decimal driveUsagePercentage = jalnotra.NetAPI32.GetDiskUsage(diskNameParts[0]);
 				LogText = LogText + ";" + oneDisk + ";" + driveUsagePercentage + "%";
 			}
 
