@@ -174,7 +174,6 @@ namespace ShareWatch.net
         // Define the event handlers. 
         private void OnChanged(object source, FileSystemEventArgs e)
         {
-            MethodInvoker methodInvokerDelegate = null;
             string EventString = "[" + e.ChangeType + "]; " + e.FullPath;
             // Counters are raised on the watcher's thread-pool thread, outside the UI thread that
             // resets and shows them, so each is raised atomically.
@@ -202,22 +201,20 @@ namespace ShareWatch.net
             WriteLog(EventString, "FolderWatcher");
             try
             {
-                if (methodInvokerDelegate == null)
-                    methodInvokerDelegate = delegate()
+                MethodInvoker methodInvokerDelegate = delegate()
+                {
+                    FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
+                    if (AutoScrollEnable.Checked)
                     {
-                        FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
-                        if (AutoScrollEnable.Checked)
-                        {
-                            FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
-                        }
-                        // The list is trimmed from the front to LogLineCount entries, removing the
-                        // oldest line first.
-                        while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
-                        {
-                            FolderMonitorListBox.Items.RemoveAt(0);
-                        }
+                        FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                     }
-                ;
+                    // The list is trimmed from the front to LogLineCount entries, removing the
+                    // oldest line first.
+                    while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
+                    {
+                        FolderMonitorListBox.Items.RemoveAt(0);
+                    }
+                };
                 // Invoke blocks the watcher thread until the UI thread has added the line; any
                 // exception raised there is caught below and shown as a message box.
                 this.Invoke(methodInvokerDelegate);
@@ -230,7 +227,6 @@ namespace ShareWatch.net
 
         private void OnRenamed(object source, RenamedEventArgs e)
         {
-            MethodInvoker methodInvokerDelegate = null;
             // A rename adds to both the renamed counters and the totals, so Total counts one event
             // per rename.
             string EventString = "[Renamed];" + e.OldFullPath + " [to] " + e.FullPath;
@@ -241,20 +237,18 @@ namespace ShareWatch.net
             WriteLog(EventString, "FolderWatcher");
             try
             {
-                if (methodInvokerDelegate == null)
-                    methodInvokerDelegate = delegate()
+                MethodInvoker methodInvokerDelegate = delegate()
+                {
+                    FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
+                    if (AutoScrollEnable.Checked)
                     {
-                        FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + EventString);
-                        if (AutoScrollEnable.Checked)
-                        {
-                            FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
-                        }
-                        while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
-                        {
-                            FolderMonitorListBox.Items.RemoveAt(0);
-                        }
+                        FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
                     }
-                ;
+                    while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
+                    {
+                        FolderMonitorListBox.Items.RemoveAt(0);
+                    }
+                };
                 this.Invoke(methodInvokerDelegate);
             }
             catch (Exception) { MessageBox.Show("SystemMon Error Could Write to FolderMonitorListBox"); };
@@ -348,11 +342,9 @@ namespace ShareWatch.net
 
         private void RefreshSharesDataGridView()
         {
-            String servername = System.Environment.MachineName;
             sharesDataGridView.Rows.Clear();
 
-            // A null server name asks for the shares of the local machine, so servername above is
-            // not used.
+            // A null server name asks for the shares of the local machine.
             List<jalnotra.NetAPI32.ShareInfo2> shareList = NetAPI32.BuildNetShareEnumList(null);
             if (shareList.Count > 0)
             {
@@ -479,7 +471,6 @@ namespace ShareWatch.net
 
         private void AlertsGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView dg = (DataGridView)sender;
             // Column 4 acts as the remove button; clicks on the header row (-1) are ignored.
             if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
@@ -633,8 +624,6 @@ namespace ShareWatch.net
 
         private void ActionSystem(string actionType, string eventString, string blacklistUsername)
         {
-            MethodInvoker methodInvokerDelegate = null;
-            MethodInvoker methodInvokerDelegate2 = null;
             WriteLog(eventString, "Alerts");
             if (actionType == "Send Email Alert")
             {
@@ -698,19 +687,18 @@ namespace ShareWatch.net
             {
                 try
                 {
-                    if (methodInvokerDelegate == null)
-                        methodInvokerDelegate = delegate()
+                    MethodInvoker methodInvokerDelegate = delegate()
+                    {
+                        FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
+                        if (AutoScrollEnable.Checked)
                         {
-                            FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
-                            if (AutoScrollEnable.Checked)
-                            {
-                                FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
-                            }
-                            while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
-                            {
-                                FolderMonitorListBox.Items.RemoveAt(0);
-                            }
-                        };
+                            FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
+                        }
+                        while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
+                        {
+                            FolderMonitorListBox.Items.RemoveAt(0);
+                        }
+                    };
                     this.Invoke(methodInvokerDelegate);
                 }
                 catch (Exception) { MessageBox.Show("AlarmSystem failed to write to GUI"); };
@@ -719,20 +707,19 @@ namespace ShareWatch.net
             {
                 try
                 {
-                    if (methodInvokerDelegate2 == null)
-                        methodInvokerDelegate2 = delegate()
+                    MethodInvoker methodInvokerDelegate = delegate()
+                    {
+                        FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
+                        if (AutoScrollEnable.Checked)
                         {
-                            FolderMonitorListBox.Items.Add(DateTime.Now.ToString(WriteLogTimeStamp) + actionType);
-                            if (AutoScrollEnable.Checked)
-                            {
-                                FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
-                            }
-                            while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
-                            {
-                                FolderMonitorListBox.Items.RemoveAt(0);
-                            }
-                        };
-                    this.Invoke(methodInvokerDelegate2);
+                            FolderMonitorListBox.SelectedIndex = FolderMonitorListBox.Items.Count - 1;
+                        }
+                        while (FolderMonitorListBox.Items.Count > LogLineCount.Value)
+                        {
+                            FolderMonitorListBox.Items.RemoveAt(0);
+                        }
+                    };
+                    this.Invoke(methodInvokerDelegate);
                 }
                 catch (Exception) { MessageBox.Show("AlarmSystem failed to write to GUI"); };
             }
@@ -769,7 +756,6 @@ namespace ShareWatch.net
                 String UserName = usernameBox.Text;
                 String Password = passwordBox.Text;
                 String Subject = "ShareWatch.net Alert from " + Environment.UserDomainName;
-                String Body = messageBody;
                 SmtpClient smtp = new SmtpClient
                 {
                     Host = SMTPBox.Text,
@@ -786,7 +772,7 @@ namespace ShareWatch.net
                 using (var message = new MailMessage(from, to)
                 {
                     Subject = Subject,
-                    Body = Body
+                    Body = messageBody
                 })
                 {
                     try

@@ -29,7 +29,6 @@ namespace ShareWatch.net
 			bw.DoWork += new DoWorkEventHandler(
 				delegate(object o, DoWorkEventArgs args)
 				{
-					BackgroundWorker b = o as BackgroundWorker;
 					RefreshConectedUsersGrid();
 				}
 			);
@@ -65,9 +64,6 @@ namespace ShareWatch.net
 				foreach (jalnotra.NetAPI32.SessionInfo502 ua in userAccounts)
 				{
 
-					MethodInvoker internalMethod = null;
-
-
 					string remoteUsername = ua.UserName;
 					string remoteIP = ua.ComputerName;
 					string remoteSystemName = "[Checking]";
@@ -77,7 +73,7 @@ namespace ShareWatch.net
 					// SecondsActive becomes a TimeSpan; for example, 3725 seconds shows as
 					// 01:02:05.
 					TimeSpan conectionTime = new TimeSpan(0, 0, ua.SecondsActive);
-					int fileOpenCount = Convert.ToInt32(ua.NumOpens);
+					int fileOpenCount = ua.NumOpens;
 
 
 
@@ -153,9 +149,7 @@ namespace ShareWatch.net
 							// cached, so successful resolutions run again on every refresh.
 							remoteIP = jalnotra.NetAPI32.GetIPv4Address(remoteIP);
 
-							bool checkIPconvert = IPAddress.TryParse(remoteIP, out tmpIpAddress);
-
-							if (!checkIPconvert)
+							if (!IPAddress.TryParse(remoteIP, out tmpIpAddress))
 							{
 								string originalRemoteIP = remoteIP;
 								remoteIP = "[Unknown]";
@@ -208,7 +202,7 @@ namespace ShareWatch.net
 					{
 						try
 						{
-							internalMethod = delegate
+							MethodInvoker internalMethod = delegate
 							{
 								ConnectedUsersGrid.Rows.Add(remoteUsername, remoteIP, remoteSystemName, RemoteMacAdress, conectionTime, fileOpenCount);
 							};
@@ -275,14 +269,10 @@ namespace ShareWatch.net
 					var USERNAME = fi3.UserName;
 					var PATHNAME = fi3.PathName;
 
-					int permissionRAW = fi3.Permission;
-
-					int SessionIDRAW = fi3.SessionID;
-
 					// Decodes the permission bit mask from the highest bit down, subtracting each
 					// bit found. Example: 3 gives " [Write] [Read]", and the leading space is then
 					// removed, giving "[Write] [Read]".
-					int permissionBits = permissionRAW;
+					int permissionBits = fi3.Permission;
 					string strResult = "";
 
 
@@ -328,7 +318,7 @@ namespace ShareWatch.net
 					if (strResult.Length > 1)
 						strResult = strResult.Remove(0, 1);
 
-					_FileAccessDataTable.Rows.Add(USERNAME, PATHNAME, strResult, SessionIDRAW);
+					_FileAccessDataTable.Rows.Add(USERNAME, PATHNAME, strResult, fi3.SessionID);
 
 
 
@@ -370,7 +360,6 @@ namespace ShareWatch.net
 			bw.DoWork += new DoWorkEventHandler(
 				delegate(object o, DoWorkEventArgs args)
 				{
-					BackgroundWorker b = o as BackgroundWorker;
 					GetMoreClientInfo();
 				}
 			);
@@ -406,8 +395,6 @@ namespace ShareWatch.net
 
 							if (systemname == "[Checking]")
 							{
-								MethodInvoker internalMethod = null;
-
 								string HostName;
 								string MACName;
 
@@ -455,7 +442,7 @@ namespace ShareWatch.net
 
 								try
 								{
-									internalMethod = delegate
+									MethodInvoker internalMethod = delegate
 									{
 										gridRow.Cells[2].Value = HostName;
 										gridRow.Cells[3].Value = MACName;
@@ -739,16 +726,14 @@ namespace ShareWatch.net
 		private void refreshSysInfoListsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			NetDeviceComboBox.Items.Clear();
-			List<string> adapterList = new List<string>();
-			adapterList = jalnotra.NetAPI32.GetNetworkAdapterNames();
+			List<string> adapterList = jalnotra.NetAPI32.GetNetworkAdapterNames();
 			foreach (string newAdapter in adapterList)
 			{
 				NetDeviceComboBox.Items.Add(newAdapter);
 			}
 
 			DiskLetterComboBox.Items.Clear();
-			List<string> diskList = new List<string>();
-			diskList = jalnotra.NetAPI32.GetAllDiskNames();
+			List<string> diskList = jalnotra.NetAPI32.GetAllDiskNames();
 			foreach (string newDisk in diskList)
 			{
 				DiskLetterComboBox.Items.Add(newDisk);
@@ -774,15 +759,13 @@ namespace ShareWatch.net
 
 		public void ThreadInitForSystemMon()
 		{
-			List<string> adapterList = new List<string>();
-			adapterList = jalnotra.NetAPI32.GetNetworkAdapterNames();
+			List<string> adapterList = jalnotra.NetAPI32.GetNetworkAdapterNames();
 			foreach (string newAdapter in adapterList)
 			{
 				NetDeviceComboBox.Items.Add(newAdapter);
 			}
 
-			List<string> diskList = new List<string>();
-			diskList = jalnotra.NetAPI32.GetAllDiskNames();
+			List<string> diskList = jalnotra.NetAPI32.GetAllDiskNames();
 			foreach (string newDisk in diskList)
 			{
 				DiskLetterComboBox.Items.Add(newDisk);
@@ -795,13 +778,11 @@ namespace ShareWatch.net
 			bw.DoWork += new DoWorkEventHandler(
 				delegate(object o, DoWorkEventArgs args)
 				{
-					BackgroundWorker b = o as BackgroundWorker;
 					// The loop has no exit and runs for the life of the worker, posting a new
 					// status about every two seconds plus the sampling delay.
 					while (true)
 					{
-						List<string> systemStatusList = new List<string>();
-						systemStatusList = SystemMon();
+						List<string> systemStatusList = SystemMon();
 
 						try
 						{
@@ -845,17 +826,17 @@ namespace ShareWatch.net
 
 			// The first NextValue of a processor counter has no earlier sample to compare with. A
 			// second read taken 100 ms later gives the usage over that interval.
-			float firstValueCPU = cpuCounter.NextValue();
+			cpuCounter.NextValue();
 			System.Threading.Thread.Sleep(100);
 			float secondValueCPU = cpuCounter.NextValue();
 			cpuCounter.Dispose();
 
-			int cpuTotalUsage = Convert.ToInt32(Math.Round((double)secondValueCPU, 0));
+			int cpuTotalUsage = Convert.ToInt32(Math.Round(secondValueCPU, 0));
 
 			long AvailableMemory = Profmon.PerformanceInfomation.GetPhysicalAvailableMemoryInMiB();
 			long TotalMemory = Profmon.PerformanceInfomation.GetTotalMemoryInMiB();
 			// Example: 2048 MiB available out of 8192 MiB is 25% free, so 75% is shown as used.
-			decimal RamFree = ((decimal)AvailableMemory / (decimal)TotalMemory) * 100;
+			decimal RamFree = ((decimal)AvailableMemory / TotalMemory) * 100;
 
 			decimal RamUsed = 100 - RamFree;
 			int memoryTotalUsage = Convert.ToInt32(Math.Round(RamUsed));
@@ -863,12 +844,11 @@ namespace ShareWatch.net
 
 			double sent_data = 0;
 			double receive_data = 0;
-			List<double> NETusage = new List<double>();
 			try
 			{
 				this.Invoke((MethodInvoker)delegate
 				{
-					NETusage = jalnotra.NetAPI32.GetNetworkUsage((string)NetDeviceComboBox.SelectedItem);
+					List<double> NETusage = jalnotra.NetAPI32.GetNetworkUsage((string)NetDeviceComboBox.SelectedItem);
 					sent_data = NETusage[0];
 					receive_data = NETusage[1];
 
@@ -933,8 +913,7 @@ namespace ShareWatch.net
 		private void LogAllDriveSize()
 		{
 			string LogText = "Drive Usage";
-			List<string> allDisks = new List<string>();
-			allDisks = jalnotra.NetAPI32.GetAllDiskNames();
+			List<string> allDisks = jalnotra.NetAPI32.GetAllDiskNames();
 			foreach (string oneDisk in allDisks)
 			{
 				string[] diskNameParts = oneDisk.Split(' ');
@@ -967,7 +946,6 @@ namespace ShareWatch.net
 
 		private void DirectoryGrid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			DataGridView dg = (DataGridView)sender;
 			// Column 2 is the remove column, and a negative row index means the header was
 			// clicked.
 			if (e.ColumnIndex == 2 && e.RowIndex >= 0)

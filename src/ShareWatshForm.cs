@@ -333,7 +333,7 @@ namespace ShareWatch.net
             NetShareMonitorRefreshTimer.Interval = Properties.Settings.Default.RefreshTimer * 1000 + 1;
             NetShareMonitorRefreshTimer.Enabled = Properties.Settings.Default.AutoRefresh;
             RefreshTimerCheckBox.Checked = Properties.Settings.Default.AutoRefresh;
-            IntervalTextbox.Value = Convert.ToDecimal(Properties.Settings.Default.RefreshTimer);
+            IntervalTextbox.Value = Properties.Settings.Default.RefreshTimer;
 
             // FindStringExact returns -1 when the saved name is not in the list, which leaves
             // nothing selected.
@@ -379,7 +379,7 @@ namespace ShareWatch.net
             else
             {
                 enableStartOnLogonToolStripMenuItem.Text = "Disable Start On Log-on";
-                rkApp.SetValue("ShareWatch.net", Application.ExecutablePath.ToString());
+                rkApp.SetValue("ShareWatch.net", Application.ExecutablePath);
                 // Calling Hide directly inside Load would be undone when the form is first shown.
                 // BeginInvoke queues the hide until after the form has appeared, so a log-on start
                 // ends up in the tray.
@@ -589,7 +589,7 @@ namespace ShareWatch.net
             {
                 Properties.Settings.Default.StartOnLogon = true;
                 enableStartOnLogonToolStripMenuItem.Text = "Disable Start On Log-on";
-                rkApp.SetValue("ShareWatch.net", Application.ExecutablePath.ToString());
+                rkApp.SetValue("ShareWatch.net", Application.ExecutablePath);
             }
             rkApp.Close();
 
