@@ -508,7 +508,7 @@ namespace ShareWatch.net
                 {
                     // Each line is date, time and text separated by semicolons, so the file opens as a
                     // semicolon-separated CSV.
-                    sw.WriteLine(DateTime.Now.ToString("yyyy-MMMM-dd;HH:mm:ss") + ";" + LogLine);
+                    sw.WriteLine(DateTime.Now.ToString(WriteLogTimeStamp) + LogLine);
                 }
             }
         }
