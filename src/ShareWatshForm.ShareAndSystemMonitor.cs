@@ -55,8 +55,6 @@ namespace ShareWatch.net
 
 
 
-			// -Fist Part of For RefreshConectedUsersGrid-
-
 			List<jalnotra.NetAPI32.SessionInfo502> userAccounts = jalnotra.NetAPI32.BuildNetSessionEnumList(null);
 
 			if (userAccounts.Count > 0)
@@ -277,37 +275,37 @@ namespace ShareWatch.net
 
 
 					//http://msdn.microsoft.com/en-gb/library/windows/desktop/aa370142(v=vs.85).aspx
-					if (!(permissionBits < 64))
+					if (permissionBits >= 64)
 					{
 						permissionBits -= 64;
 						strResult += " [ACL Permission]";
 					}
-					if (!(permissionBits < 32))
+					if (permissionBits >= 32)
 					{
 						permissionBits -= 32;
 						strResult += " [Attribute]";
 					}
-					if (!(permissionBits < 16))
+					if (permissionBits >= 16)
 					{
 						permissionBits -= 16;
 						strResult += " [Delete]";
 					}
-					if (!(permissionBits < 8))
+					if (permissionBits >= 8)
 					{
 						permissionBits -= 8;
 						strResult += " [Execute]";
 					}
-					if (!(permissionBits < 4))
+					if (permissionBits >= 4)
 					{
 						permissionBits -= 4;
 						strResult += " [Create]";
 					}
-					if (!(permissionBits < 2))
+					if (permissionBits >= 2)
 					{
 						permissionBits -= 2;
 						strResult += " [Write]";
 					}
-					if (!(permissionBits < 1))
+					if (permissionBits >= 1)
 					{
 						permissionBits -= 1;
 						strResult += " [Read]";
