@@ -289,7 +289,7 @@ namespace ShareWatch.net
             if (File.Exists(path))
             {
                 string line;
-                using (StreamReader file = new StreamReader(@path))
+                using (StreamReader file = new StreamReader(path))
                 {
                     while ((line = file.ReadLine()) != null)
                     {
@@ -826,7 +826,7 @@ namespace ShareWatch.net
             if (File.Exists(path))
             {
                 string line;
-                using (StreamReader file = new StreamReader(@path))
+                using (StreamReader file = new StreamReader(path))
                 {
                     while ((line = file.ReadLine()) != null)
                     {
